@@ -1,0 +1,27 @@
+using UnityEngine;
+
+public class HurdleDetectionScript : MonoBehaviour
+{
+
+    public MotorAnimation motoranmationscript;
+	void Start()
+	{
+	
+	}
+
+	void Update()
+	{
+	
+	}
+
+	public void OnTriggerEnter(Collider other)
+	{
+		Debug.Log (other.collider.tag);
+		// Only colliders tagged "bike" end the run; other trigger contacts are just logged.
+		if (other.collider.tag == "bike") {
+						Debug.Log ("i am getting the detection of stab");
+						motoranmationscript.PlayerDead ();
+						motoranmationscript.gameFail ();
+				}
+	}
+}
