@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class MotorControl : MonoBehaviour {
+	public int currentGear;
+	public float speed;
+}
