@@ -45,8 +45,7 @@ public class LevelControl : MonoBehaviour
 	{
 		playSound ();
 		if (btnback == "back") {
-
-						
+						gameObject.SetActive (false);
 				}
 	}
 }
