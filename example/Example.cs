@@ -52,18 +52,18 @@ public static class Example
 		panel.BtnBack ("next");
 		var open = panel.gameObject.activeSelf;
 		panel.BtnBack ("back");
-		Say ("J5 menu", Get<Button> ("1").interactable, Get<Button> ("2").interactable,
+		Say ("menu", Get<Button> ("1").interactable, Get<Button> ("2").interactable,
 			PlayerPrefs.GetInt ("LevelupHorse"), panel.audio.isPlaying, open, panel.gameObject.activeSelf);
 		Loading ();
 		for (int i = 0; i < 8; i++)
 			Scene.Frame ();
 		var loading = Get<LoadingSceneScript> ("Loading");
 		var bar = loading.missionLoadingProgressBar;
-		Say ("J6 loading", bar.value, loading.button.activeSelf);
+		Say ("loading", bar.value, loading.button.activeSelf);
 		Scene.Frame ();
 		loading.ButtonPress ("play");
 		Scene.Frame ();
-		Say ("J6 loaded", bar.value, loading.button.activeSelf, loading.loading_text.text, Scene.objects.Count);
+		Say ("loaded", bar.value, loading.button.activeSelf, loading.loading_text.text, Scene.objects.Count);
 		OffRoad ();
 		var bike = Get<MotorControl> ("Bike");
 		bike.currentGear = 2;
@@ -71,13 +71,13 @@ public static class Example
 		bike.transform.position.X = 1;
 		Scene.Frame ();
 		var flow = Get<CameraFlow> ("Camera");
-		Say ("J1 J2 camera", flow.CurrentGearValue, flow.CarSpeed, flow.transform.forward);
+		Say ("camera", flow.CurrentGearValue, flow.CarSpeed, flow.transform.forward);
 		Touch ("Barrel", "Rider");
 		Scene.Frame ();
 		var barrel = Get<metalBarrelmove> ("Barrel");
-		Say ("J4 barrel", flow.CarSpeed, barrel.renderer.material == barrel.destroyedMaterial,
+		Say ("barrel", flow.CarSpeed, barrel.renderer.material == barrel.destroyedMaterial,
 			Get<Transform> ("Explosion(Clone)").position, barrel.audio.isPlaying);
 		Touch ("Stab", "Rider");
-		Say ("J3 stab", Time.timeScale);
+		Say ("stab", Time.timeScale);
 	}
 }

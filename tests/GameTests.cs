@@ -13,12 +13,12 @@ public class GameTests
 
 	// A case a job, through the example's run.
 	[Theory]
-	[InlineData ("J1 J2 camera: 2, 40, <1, 0, 0>")]
-	[InlineData ("J3 stab: 0")]
-	[InlineData ("J4 barrel: 0, True, <0, 0, 0>, True")]
-	[InlineData ("J5 menu: True, False, 1, True, True, False")]
-	[InlineData ("J6 loading: 0.75, False")]
-	[InlineData ("J6 loaded: 1, True, Play.., 0")]
+	[InlineData ("camera: 2, 40, <1, 0, 0>")]
+	[InlineData ("stab: 0")]
+	[InlineData ("barrel: 0, True, <0, 0, 0>, True")]
+	[InlineData ("menu: True, False, 1, True, True, False")]
+	[InlineData ("loading: 0.75, False")]
+	[InlineData ("loaded: 1, True, Play.., 0")]
 	public void JobWorks (string line) {
 		var output = new StringWriter ();
 		Console.SetOut (output);
