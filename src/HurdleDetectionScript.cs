@@ -16,9 +16,9 @@ public class HurdleDetectionScript : MonoBehaviour
 
 	public void OnTriggerEnter(Collider other)
 	{
-		Debug.Log (other.collider.tag);
+		Debug.Log (other.tag);
 		// Only colliders tagged "bike" end the run; other trigger contacts are just logged.
-		if (other.collider.tag == "bike") {
+		if (other.tag == "bike") {
 						Debug.Log ("i am getting the detection of stab");
 						motoranmationscript.PlayerDead ();
 						motoranmationscript.gameFail ();

@@ -49,7 +49,6 @@ namespace UnityEngine
 		public Transform transform => gameObject.transform;
 		public string name => gameObject.name;
 		public string tag => gameObject.tag;
-		public Collider collider => GetComponent<Collider> ();
 		public AudioSource audio => GetComponent<AudioSource> ();
 		public MeshRenderer renderer => GetComponent<MeshRenderer> ();
 		public T GetComponent<T> () => gameObject.GetComponent<T> ();
