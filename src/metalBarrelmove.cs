@@ -26,7 +26,7 @@ public class metalBarrelmove : MonoBehaviour {
         if (other.gameObject.tag == "bike")
         {
 			_BikeScript.SendMessage ("PlayerDead", SendMessageOptions.DontRequireReceiver);
-			gameObject.GetComponent<MeshRenderer>().renderer.material = destroyedMaterial;
+			gameObject.GetComponent<MeshRenderer>().material = destroyedMaterial;
             Instantiate(Explositionprefabe, _Explodpos.position, _Explodpos.rotation);
 			// Sound plays only while the game is unpaused, not already playing, and the saved
 			// sound setting is 1; an unsaved setting counts as on.
